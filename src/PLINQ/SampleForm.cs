@@ -38,14 +38,13 @@ namespace Plinq
         {
             lblOutPutProcessingTime.Text = "Executing";
             CodeDomProvider compiler = CodeDomProvider.CreateProvider("C#");
-            CSharpCodeProvider provider = new CSharpCodeProvider(new Dictionary<string, string>() { { "CompilerVersion", "v3.5" } });
+            CSharpCodeProvider provider = new CSharpCodeProvider(new Dictionary<string, string>() { { "CompilerVersion", "v4.0" } });
             ICodeCompiler ic = provider.CreateCompiler();
             CompilerParameters parms = new CompilerParameters();
-            parms.ReferencedAssemblies.Add("system.dll");
-            parms.ReferencedAssemblies.Add("system.xml.dll");
-            parms.ReferencedAssemblies.Add("system.data.dll");
+            parms.ReferencedAssemblies.Add("System.dll");
+            parms.ReferencedAssemblies.Add("System.Xml.dll");
+            parms.ReferencedAssemblies.Add("System.Data.dll");
             parms.ReferencedAssemblies.Add("System.Core.dll");
-            parms.ReferencedAssemblies.Add(@"C:\Program Files\Microsoft Parallel Extensions Jun08 CTP\System.Threading.dll");
             parms.ReferencedAssemblies.Add(Path.GetFullPath(@"Plinq.exe"));
             parms.CompilerOptions = "/t:library";
             parms.GenerateInMemory = true;
@@ -74,7 +73,7 @@ namespace Plinq
                 }
                 else if (ddnProcessing.SelectedIndex == 1)
                 {
-                    mCode.Append("using (var e = query.GetEnumerator(false)) { while(e.MoveNext()){Console.WriteLine(e.Current);}}\n");
+                    mCode.Append("using (var e = query.WithMergeOptions(ParallelMergeOptions.FullyBuffered).GetEnumerator()) { while(e.MoveNext()){Console.WriteLine(e.Current);}}\n");
                 }
                 else
                 {

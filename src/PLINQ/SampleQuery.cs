@@ -18,7 +18,7 @@ namespace Plinq
 
             if (fileList == null || fileList.Count == 0)
             {
-                string DataFilesPath = Path.GetFullPath(@"..\..\Data\");
+                string DataFilesPath = Path.GetFullPath(@"../../Data/");
                 string FilePath = Path.GetFullPath(Path.Combine(DataFilesPath, "FilesList.xml"));
                 if (!File.Exists(FilePath))
                 {
@@ -49,7 +49,7 @@ namespace Plinq
             XElement xElement = new XElement("Files");
             SearchDirectory(arrDrives, xElement);
             docFiles.Add(xElement);
-            docFiles.Save(Path.GetFullPath(@"..\..\Data\FilesList.xml"));
+            docFiles.Save(Path.GetFullPath(@"../../Data/FilesList.xml"));
         }
         private void SearchDirectory(string[] arrDrives, XElement xElement)
         {
