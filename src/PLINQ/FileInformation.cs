@@ -8,7 +8,7 @@ namespace Plinq
         private string _strFileLocation;
         private DateTime _dateLastWriteTime;
         private DateTime _dateCreationTime;
-        private long _dateFileLength;
+        private long _lngFileLength;
         public string FileName
         {
             get { return _strFileName; }
@@ -30,8 +30,8 @@ namespace Plinq
             set { _dateCreationTime = value; }
         }
         public long Length {
-            get { return _dateFileLength; }
-            set { _dateFileLength = value; }
+            get { return _lngFileLength; }
+            set { _lngFileLength = value; }
         }
     }
 }
