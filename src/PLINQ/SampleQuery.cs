@@ -23,8 +23,8 @@ namespace Plinq
                 if (!File.Exists(FilePath))
                 {
                     Console.WriteLine("Data file doesnot exist. Press Y if you want to create. N will exit.");
-                    string bullValue = Console.ReadLine();
-                    if (bullValue.ToUpper() == "Y")
+                    string strAnswer = Console.ReadLine();
+                    if (strAnswer.ToUpper() == "Y")
                         CreateXMLFile();
                     else
                         return;
