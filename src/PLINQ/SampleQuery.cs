@@ -51,27 +51,27 @@ namespace Plinq
             docFiles.Add(xElement);
             docFiles.Save(Path.GetFullPath(@"../../Data/FilesList.xml"));
         }
-        private void SearchDirectory(string[] arrDrives, XElement xElement)
+        private void SearchDirectory(string[] arrDirectories, XElement xElement)
         {
-            Parallel.ForEach(arrDrives, strDrive =>
+            Parallel.ForEach(arrDirectories, strDirectory =>
             {
                 try
                 {
-                    if (strDrive == @"C:\Windows" || strDrive == @"C:\Program Files")
+                    if (strDirectory == @"C:\Windows" || strDirectory == @"C:\Program Files")
                         return;
-                    Debug.WriteLine(strDrive);
-                    string[] arrFiles = System.IO.Directory.GetFiles(strDrive);
+                    Debug.WriteLine(strDirectory);
+                    string[] arrFiles = System.IO.Directory.GetFiles(strDirectory);
 
                     foreach (string strFile in arrFiles)
                     {
                         FileInfo fileInfo = new System.IO.FileInfo(strFile);
-                        XElement xElementFile = new XElement("File", new XAttribute("Location", strDrive), new XAttribute("Name", strFile), new XAttribute("LastWriteTime", fileInfo.LastWriteTime), new XAttribute("CreationTime", fileInfo.CreationTime), new XAttribute("Length", fileInfo.Length));
+                        XElement xElementFile = new XElement("File", new XAttribute("Location", strDirectory), new XAttribute("Name", strFile), new XAttribute("LastWriteTime", fileInfo.LastWriteTime), new XAttribute("CreationTime", fileInfo.CreationTime), new XAttribute("Length", fileInfo.Length));
                         lock (xElement)
                         {
                             xElement.Add(xElementFile);
                         }
                     }
-                    string[] dirFolders = System.IO.Directory.GetDirectories(strDrive);
+                    string[] dirFolders = System.IO.Directory.GetDirectories(strDirectory);
 
                     this.SearchDirectory(dirFolders, xElement);
                 }
