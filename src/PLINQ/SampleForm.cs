@@ -37,7 +37,6 @@ namespace Plinq
         public object Eval(string query)
         {
             lblOutPutProcessingTime.Text = "Executing";
-            CodeDomProvider compiler = CodeDomProvider.CreateProvider("C#");
             CSharpCodeProvider provider = new CSharpCodeProvider(new Dictionary<string, string>() { { "CompilerVersion", "v4.0" } });
             ICodeCompiler ic = provider.CreateCompiler();
             CompilerParameters parms = new CompilerParameters();
